@@ -46,7 +46,7 @@ public static class Host
 
 	public static void Slide(string objectName, float value)
 	{
-		Object(objectName).GetComponent<UISlider>().sliderValue = value;
+		(Object(objectName).GetComponent<UISlider>() ?? throw new ArgumentException(objectName + " is no slider")).sliderValue = value;
 		Engine.Frame();
 	}
 

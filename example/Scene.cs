@@ -206,15 +206,24 @@ public static class Scene
 		menu.titleTrack = titleTrack;
 		menu.titleTrack2 = titleTrack2;
 		menu.gameplaytrack = gameplayTrack;
-		Make("Hint Left", -1).AddComponent<Tutorial>().tutorial1 = Label("Hint Left Text", "Hold Left or A", 0f);
-		Make("Hint Right", 1).AddComponent<Tutorial1>().tutorial11 = Label("Hint Right Text", "Hold Right or D", 0f);
-		Make("Hint Touch", -1).AddComponent<Tutorial2>().tutorial12 = Label("Hint Touch Text", "Or touch a side of the screen", 0f);
-		Make("Hint Block", 1).AddComponent<Tutorial3>().tutorial22 = Label("Hint Block Text", "Blocks raise the multiplier", 0f);
-		Make("Hint Base", 1).AddComponent<Tutorial4>().tutorial3 = Label("Hint Base Text", "Shots that reach the base cost health", 0f);
-		Make("Hint Health", -1).AddComponent<Tutorial5>().tutorial4 = Label("Hint Health Text", "Health shots restore it", 0f);
-		Make("Hint Last", 1).AddComponent<Tutorial6>().tutorial5 = Label("Hint Last Text", "Hold out as long as you can", 0f);
-		Make("Hint Keys").AddComponent<Tutorial7>().tutorial1 = Sprite("Hint Keys Icon", 0f);
-		Make("Hint Shield").AddComponent<Tutorial8>().tutorial3 = Sprite("Hint Shield Icon", 0f);
+		UILabel hint = Label("Hint Left", "Hold Left or A", 0f);
+		hint.gameObject.AddComponent<Tutorial>().tutorial1 = hint;
+		hint = Label("Hint Right", "Hold Right or D", 0f);
+		hint.gameObject.AddComponent<Tutorial1>().tutorial11 = hint;
+		hint = Label("Hint Touch", "Or touch a side of the screen", 0f);
+		hint.gameObject.AddComponent<Tutorial2>().tutorial12 = hint;
+		hint = Label("Hint Block", "Blocks raise the multiplier", 0f);
+		hint.gameObject.AddComponent<Tutorial3>().tutorial22 = hint;
+		hint = Label("Hint Base", "Shots that reach the base cost health", 0f);
+		hint.gameObject.AddComponent<Tutorial4>().tutorial3 = hint;
+		hint = Label("Hint Health", "Health shots restore it", 0f);
+		hint.gameObject.AddComponent<Tutorial5>().tutorial4 = hint;
+		hint = Label("Hint Last", "Hold out as long as you can", 0f);
+		hint.gameObject.AddComponent<Tutorial6>().tutorial5 = hint;
+		UISprite icon = Sprite("Hint Keys", 0f);
+		icon.gameObject.AddComponent<Tutorial7>().tutorial1 = icon;
+		icon = Sprite("Hint Shield", 0f);
+		icon.gameObject.AddComponent<Tutorial8>().tutorial3 = icon;
 		Make("Menu Script").AddComponent<Menu_Script>().Player = player;
 
 		// Labels in play and at the round's end.

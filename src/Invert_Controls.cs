@@ -15,6 +15,8 @@ public class Invert_Controls : MonoBehaviour {
 			invertIntControls = PlayerPrefs.GetInt("invertControls");
 
 		}
+		// The toggle starts from the setting in force, so that the first click changes it.
+		invertsbro = invertIntControls == 1;
 	
 		
 		

@@ -50,6 +50,18 @@ public static class Game
 		Host.Wait(13.2f);
 	}
 
+	// Space starts the round at once (Menu_Script); the launchers' first shots come at 5 s.
+	public static void StartNow()
+	{
+		Host.Hold(KeyCode.Space, 0.02f);
+	}
+
+	// A copy of a shot prefab, flying from there to the centre, as a launcher fires it.
+	public static GameObject Fire(string prefab, float x, float z)
+	{
+		return (GameObject)UnityEngine.Object.Instantiate(Host.Object(prefab), new Vector3(x, 0, z), Quaternion.identity);
+	}
+
 	public static void EndRound()
 	{
 		for (int i = 0; i < 100 && !Base_1.gameEnd; i++)

@@ -22,11 +22,11 @@ public class JobTests
 		Assert.NotEqual(-1f, Game.Position("Menu Bar 1").y);
 		Host.Hold(KeyCode.UpArrow, 0.1f);
 		Host.Wait(2);
-		Assert.Contains("Hint Left Text", Host.Display());
-		Assert.DoesNotContain("Hint Health Text", Host.Display());
+		Assert.Contains("Hint Left", Host.Display());
+		Assert.DoesNotContain("Hint Health", Host.Display());
 		Host.Wait(7);
-		Assert.Contains("Hint Health Text", Host.Display());
-		Assert.DoesNotContain("Hint Left Text", Host.Display());
+		Assert.Contains("Hint Health", Host.Display());
+		Assert.DoesNotContain("Hint Left", Host.Display());
 		Assert.True(Base_1.gameEnd);
 		Host.Wait(4.3f);
 		Assert.False(Base_1.gameEnd);
