@@ -42,9 +42,9 @@ public static class Scene
 		return o;
 	}
 
-	static UILabel Label(string name, string text, float alpha = 1f, float y = 0)
+	static UILabel Label(string name, string text, float alpha = 1f)
 	{
-		UILabel label = Make(name, 0, y).AddComponent<UILabel>();
+		UILabel label = Make(name).AddComponent<UILabel>();
 		label.text = text;
 		label.alpha = alpha;
 		return label;

@@ -62,6 +62,7 @@ public class JobTests
 		Host.Hold(KeyCode.RightArrow, 12);
 		Assert.True(Object_Movement1.scoreCount > 0);
 		Assert.Equal(" " + Object_Movement1.scoreCount, Game.Text("Score"));
+		Assert.Equal(Object_Movement1.scoreCount.ToString(), Game.Text("Final Score"));
 		Assert.Equal(Object_Movement1.showMult2 + "." + Object_Movement1.showMult1 + "x", Game.Text("Multiplier"));
 		Assert.Equal(Object_Movement1.timer.ToString(), Game.Text("Time"));
 	}

@@ -102,6 +102,8 @@ namespace UnityEngine
 			{
 				Component clone = (Component)component.Clone();
 				clone.gameObject = copy;
+				if (clone is MonoBehaviour behaviour)
+					behaviour.started = false;
 				map[component] = clone;
 				copy.components.Add(clone);
 			}
