@@ -59,7 +59,7 @@ public static class Host
 	public static string Display()
 	{
 		StringBuilder text = new StringBuilder(string.Format(CultureInfo.InvariantCulture, "[{0:0.00} s]\n", Time.time));
-		foreach (GameObject o in Engine.objects.Where(o => o.activeSelf))
+		foreach (GameObject o in Engine.objects.Where(o => o.activeInHierarchy))
 		{
 			foreach (UILabel label in o.GetComponents<UILabel>().Where(l => l.enabled && l.alpha > 0))
 				text.Append("  " + o.name + ": " + label.text + "\n");
@@ -73,7 +73,8 @@ public static class Host
 	{
 		GameObject o = Object(objectName);
 		Renderer r = o.renderer;
-		return o.name + ": position " + o.transform.position + ", facing " + (o.transform.rotation * new Vector3(0, 0, 1)) + ", scale " + o.transform.localScale + ", active " + o.activeSelf + (r == null ? "" : ", material " + r.shownMaterial) + "\n";
+		AudioSource a = o.audio;
+		return o.name + ": position " + o.transform.position + ", facing " + (o.transform.rotation * new Vector3(0, 0, 1)) + ", scale " + o.transform.localScale + ", active " + o.activeSelf + (r == null ? "" : ", material " + r.shownMaterial) + (a == null ? "" : string.Format(CultureInfo.InvariantCulture, ", volume {0}, playing {1}", a.volume, a.isPlaying)) + "\n";
 	}
 
 	// One command a line: wait SECONDS, hold KEY SECONDS, touch left|right SECONDS,
@@ -100,7 +101,7 @@ public static class Host
 				Touch(allButLast == "left" ? true : allButLast == "right" ? false : throw new ArgumentException("touch left or right"), Number(last));
 				break;
 			case "click":
-				if (Engine.Find(rest) != null)
+				if (Engine.Find(rest) != null || Engine.Find(allButLast) == null)
 					Click(rest);
 				else
 					Click(allButLast, last);

@@ -224,6 +224,9 @@ public static class Scene
 		icon.gameObject.AddComponent<Tutorial7>().tutorial1 = icon;
 		icon = Sprite("Hint Shield", 0f);
 		icon.gameObject.AddComponent<Tutorial8>().tutorial3 = icon;
+		// The hints are the tutorial's children: hiding it hides them.
+		foreach (GameObject o in Engine.objects.Where(o => o.name.StartsWith("Hint ")))
+			o.transform.parent = tutorial.transform;
 		Make("Menu Script").AddComponent<Menu_Script>().Player = player;
 
 		// Labels in play and at the round's end.
@@ -243,7 +246,7 @@ public static class Scene
 		Sprite("Shape Left").gameObject.AddComponent<Shape_Button>().buttonIconLeft = true;
 		Sprite("Shape Right").gameObject.AddComponent<Shape_Button>();
 		GameObject replay = Sprite("Replay").gameObject;
-		replay.AddComponent<Replay>();
+		replay.AddComponent<Replay>().mainMenu = menu;
 		replay.AddComponent<MoveReplay>();
 		Sprite("Invert").gameObject.AddComponent<Invert_Controls>();
 		Sprite("Reset High Score").gameObject.AddComponent<Reset_High_Score>();

@@ -27,16 +27,20 @@ public class Replay : MonoBehaviour {
 	public static int highscoreMult1;
 	public static int highscoreMult2;
 
+	public Main_Menu mainMenu;
+
 	void Start ()
 	{
 		colourRandom = Random.Range(1, 33);
 		Change_Colour_Script.colourtimer = 0;
 		// A scene that a replay loaded starts with the round running. Replay starts after
-		// Equaliser_Movment in the scene, so this backdrop outlasts its reset to 28.
+		// Equaliser_Movment in the scene, so this backdrop outlasts its reset to 28. The tutorial
+		// clock is already past its end, so Main_Menu hands the round over at its next Update.
 		if (Base_1.gameEnd == false)
 		{
 			Equaliser_Movment.randomMovement = Random.Range(1, 33);
 			replayPressed = true;
+			mainMenu.playTutorial = true;
 		}
 	}
 

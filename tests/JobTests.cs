@@ -125,6 +125,9 @@ public class JobTests
 		Assert.Equal(5, Base_1.health);
 		Assert.Equal(" 0", Game.Text("Score"));
 		Assert.NotSame(oldPlayer, Host.Object("Player"));
+		Assert.True(Host.Object("Gameplay Music").audio.isPlaying);
+		Assert.Equal(0f, Host.Object("Title Music").audio.volume);
+		Assert.DoesNotContain("Menu Gradient", Host.Display());
 		Assert.NotEqual(theme, Replay.colourRandom);
 		Assert.NotEqual(28, Equaliser_Movment.randomMovement);
 		Assert.Equal(-16f * (Math.Min(Equaliser_Movment.randomMovement, 28) - 1), Game.Position("Backdrop Strip").x);
@@ -209,7 +212,7 @@ public class JobTests
 	{
 		Host.Slide("Volume Slider", 0.3f);
 		Host.Slide("Effects Slider", 0.6f);
-		Assert.Equal(0.3f, Host.Object("Gameplay Music").audio.volume);
+		Assert.EndsWith(", volume 0.3, playing False\n", Host.Run("show Gameplay Music"));
 		Assert.Equal(0.6f, Music_Slider.sfxVolume);
 		Host.Click("Mute");
 		Assert.Equal(0f, Host.Object("Gameplay Music").audio.volume);

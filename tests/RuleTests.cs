@@ -181,17 +181,18 @@ public class MenuRules
 		Assert.Equal(0f, Object_Movement1.scoreCount);
 	}
 
-	// Main_Menu: the tutorial runs once; after a replay Up does not run it again.
+	// Main_Menu: a replayed round is handed over at once, as at the tutorial's end; the hidden
+	// tutorial hides its hints, though the tutorial clock is past their times.
 	[Fact]
-	public void TheTutorialRunsOnlyOnce()
+	public void AReplayedRoundSkipsTheTutorialAndItsHints()
 	{
 		Game.StartRound();
 		Game.EndRound();
 		Host.Click("Replay");
-		Host.Hold(KeyCode.UpArrow, 0.1f);
 		Host.Wait(2);
-		Assert.Equal(0f, Game.Position("Main Menu").y);
-		Assert.True(Host.Object("Tutorial").activeSelf);
+		Assert.Equal(100f, Game.Position("Main Menu").y);
+		Assert.False(Host.Object("Tutorial").activeSelf);
+		Assert.DoesNotContain("Hint", Host.Display());
 	}
 
 	// Reset_Stats_Bro: every stat is saved under its own key.

@@ -41,17 +41,17 @@ namespace UnityEngine
 		{
 			Time.time += Time.deltaTime;
 			Input.NextFrame();
-			GameObject[] live = objects.Where(o => o.activeSelf).ToArray();
+			GameObject[] live = objects.Where(o => o.activeInHierarchy).ToArray();
 			foreach (GameObject o in live)
 				foreach (MonoBehaviour b in o.GetComponents<MonoBehaviour>())
-					if (o.activeSelf && b.enabled && !b.started)
+					if (o.activeInHierarchy && b.enabled && !b.started)
 					{
 						b.started = true;
 						Call(b, "Start", null);
 					}
 			foreach (GameObject o in live)
 				foreach (MonoBehaviour b in o.GetComponents<MonoBehaviour>())
-					if (o.activeSelf && b.enabled && b.started)
+					if (o.activeInHierarchy && b.enabled && b.started)
 						Call(b, "Update", null);
 			foreach (var c in coroutines.ToArray())
 				if (c.resumeAt <= Time.time && coroutines.Remove(c))

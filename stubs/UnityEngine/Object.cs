@@ -36,6 +36,8 @@ namespace UnityEngine
 	{
 		public string tag = "Untagged";
 		public bool activeSelf { get; private set; } = true;
+		// Active, and so are its parents: only such an object runs and shows.
+		public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		internal List<Component> components = new List<Component>();
 
 		public GameObject(string name)
@@ -165,9 +167,11 @@ namespace UnityEngine
 		}
 	}
 
-	// Nothing is parented here, so local and world values are the same.
+	// A parent only passes on whether it is active: no parent here moves, so local and world
+	// values are the same.
 	public class Transform : Component
 	{
+		public Transform parent;
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
 		public Vector3 localScale = new Vector3(1, 1, 1);
