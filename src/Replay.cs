@@ -34,8 +34,8 @@ public class Replay : MonoBehaviour {
 		colourRandom = Random.Range(1, 33);
 		Change_Colour_Script.colourtimer = 0;
 		// A scene that a replay loaded starts with the round running. Replay starts after
-		// Equaliser_Movment in the scene, so this backdrop outlasts its reset to 28. The tutorial
-		// clock is already past its end, so Main_Menu hands the round over at its next Update.
+		// Equaliser_Movment in the scene, so this backdrop outlasts its reset to 28. Main_Menu then
+		// runs its tutorial's end, which hands the round over once the static clock is past 13.2 s.
 		if (Base_1.gameEnd == false)
 		{
 			Equaliser_Movment.randomMovement = Random.Range(1, 33);
