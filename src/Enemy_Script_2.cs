@@ -43,10 +43,10 @@ public class Enemy_Script_2 : MonoBehaviour {
 				{
 					Base_1.health++;
 				}
-				Object_Movement1.multiplyerCount += 2;
-				// This uses a factor of 0.5, where shield hits use 0.1. Count 10 becomes 12,
-				// giving multiplier 6.0 and +6000. The next shield hit recomputes it as 1.4.
-				Object_Movement1.multiplyer = Object_Movement1.multiplyerCount * 0.5f; 
+				Object_Movement1.multiplyerCount += 10;
+				// Tenths of the count, as for shield hits: count 10 becomes 20, giving multiplier
+				// 2.0 as the shown whole digit rises by one, and +2000.
+				Object_Movement1.multiplyer = Object_Movement1.multiplyerCount * 0.1f; 
 				Object_Movement1.showMult2++;
 				Object_Movement1.scoreCount += 1000 * Object_Movement1.multiplyer;
 				Destroy(gameObject);

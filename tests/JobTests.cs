@@ -77,8 +77,9 @@ public class JobTests
 		UnityEngine.Object.Instantiate(Host.Object("Health Shot"), new Vector3(-6, 0, 0), Quaternion.identity);
 		Host.Wait(1.5f);
 		Assert.Equal(4, Base_1.health);
-		Assert.Equal(6f, Object_Movement1.multiplyer);
-		Assert.Equal(score + 6000, Object_Movement1.scoreCount);
+		Assert.Equal(2f, Object_Movement1.multiplyer);
+		Assert.Equal(score + 2000, Object_Movement1.scoreCount);
+		Assert.Equal("2.0x", Game.Text("Multiplier"));
 	}
 
 	[Fact]
