@@ -39,8 +39,9 @@ public class Object_Movement6 : MonoBehaviour {
         startingRotation = gameObject.transform.rotation;
         objectColour = Change_Colour_Script.shieldColour;
         gameObject.renderer.sharedMaterial.SetVector("_Base_Colour", objectColour);
-        // Unlike the other blasts, the scale is not reset before this tween, so each enable
-        // multiplies the current scale by 1.1 again.
+        // The scale is reset before the tween, as for the other blasts, so repeated enables
+        // don't compound it.
+        gameObject.transform.localScale = new Vector3(1.379144f, 1.379144f, 1);
         iTween.ScaleBy(gameObject, new Vector3(1.1f, 1.1f, 1.1f), 2f);
         spawnedIn = 0f;
         colourTimer = 0f;

@@ -300,6 +300,11 @@ public class JobTests
 		Host.Wait(11.5f);
 		Assert.False(Host.Object("Blast Early").activeSelf);
 		Assert.True(Host.Object("Blast Long").activeSelf);
+		Vector3 scale = Host.Object("Blast Long").transform.localScale;
+		Host.Object("Blast Long").SetActive(false);
+		Host.Object("Blast Long").SetActive(true);
+		Host.Wait(2.1f);
+		Assert.Equal(scale, Host.Object("Blast Long").transform.localScale);
 		Game.EndRound();
 		Host.Wait(0.1f);
 		Assert.False(Host.Object("Blast Long").activeSelf);
