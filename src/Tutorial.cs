@@ -19,7 +19,7 @@ public class Tutorial : MonoBehaviour {
 
 	void Update () {
 
-		if (Main_Menu.tutorialFloat > 1.2f){
+		if (Main_Menu.tutorialFloat > 1.2f && tutorialWhiteFadeTimer == 0f){
 			tutorialFadeIn1 = true;
 			iTween.MoveBy(gameObject, iTween.Hash("x", 0.3f, "easeType", "easeOutQuad", "Time", 5f, "delay", 0f ));
 		}

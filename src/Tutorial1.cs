@@ -17,7 +17,7 @@ public class Tutorial1 : MonoBehaviour {
 	void Update () {
 		
 		// Starts at 1.8 on the tutorial clock and slides left, mirroring the right-moving hint.
-		if (Main_Menu.tutorialFloat > 1.8f){
+		if (Main_Menu.tutorialFloat > 1.8f && tutorialWhiteFadeTimer11 == 0f){
 			tutorialFadeIn2 = true;
 			iTween.MoveBy(gameObject, iTween.Hash("x", -0.3f, "easeType", "easeOutQuad", "Time", 5f, "delay", 0f ));
 		}

@@ -18,7 +18,7 @@ public class Tutorial2 : MonoBehaviour {
 		
 		// Starts at 3.2 on the tutorial clock and slides right; the fade follows the same 1s in,
 		// hold, 1s out pattern.
-		if (Main_Menu.tutorialFloat > 3.2f){
+		if (Main_Menu.tutorialFloat > 3.2f && tutorialWhiteFadeTimer2 == 0f){
 			tutorialFadeIn21 = true;
 			iTween.MoveBy(gameObject, iTween.Hash("x", 0.3f, "easeType", "easeOutQuad", "Time", 5f, "delay", 0f ));
 		}

@@ -17,7 +17,7 @@ public class Tutorial3 : MonoBehaviour {
 	void Update () {
 		
 		// Starts at 2.6, between the 1.8 and 3.2 hints, and slides left.
-		if (Main_Menu.tutorialFloat > 2.6f){
+		if (Main_Menu.tutorialFloat > 2.6f && tutorialWhiteFadeTimer22 == 0f){
 			tutorialFadeIn22 = true;
 			iTween.MoveBy(gameObject, iTween.Hash("x", -0.3f, "easeType", "easeOutQuad", "Time", 5f, "delay", 0f ));
 		}

@@ -17,7 +17,7 @@ public class Tutorial4 : MonoBehaviour {
 	void Update () {
 		
 		// Starts at 7 on the tutorial clock and slides left.
-		if (Main_Menu.tutorialFloat > 7f){
+		if (Main_Menu.tutorialFloat > 7f && tutorialWhiteFadeTimer3 == 0f){
 			tutorialFadeIn3 = true;
 			iTween.MoveBy(gameObject, iTween.Hash("x", -0.3f, "easeType", "easeOutQuad", "Time", 5f, "delay", 0f ));
 		}

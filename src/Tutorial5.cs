@@ -17,7 +17,7 @@ public class Tutorial5 : MonoBehaviour {
 	void Update () {
 		
 		// Starts at 7.6 on the tutorial clock and slides right.
-		if (Main_Menu.tutorialFloat > 7.6f){
+		if (Main_Menu.tutorialFloat > 7.6f && tutorialWhiteFadeTimer4 == 0f){
 			tutorialFadeIn41 = true;
 			iTween.MoveBy(gameObject, iTween.Hash("x", 0.3f, "easeType", "easeOutQuad", "Time", 5f, "delay", 0f ));
 		}

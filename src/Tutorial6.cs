@@ -17,7 +17,7 @@ public class Tutorial6 : MonoBehaviour {
 	void Update () {
 		
 		// Starts at 8.2 on the tutorial clock, the last label hint, and slides left.
-		if (Main_Menu.tutorialFloat > 8.2f){
+		if (Main_Menu.tutorialFloat > 8.2f && tutorialWhiteFadeTimer5 == 0f){
 			tutorialFadeIn51 = true;
 			iTween.MoveBy(gameObject, iTween.Hash("x", -0.3f, "easeType", "easeOutQuad", "Time", 5f, "delay", 0f ));
 		}

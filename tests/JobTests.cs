@@ -33,6 +33,8 @@ public class JobTests
 		Assert.True(Host.Object("Gameplay Music").audio.isPlaying);
 		Assert.DoesNotContain("Title: ", Host.Display());
 		Assert.Equal(7f, Game.Value("Menu Wipe", "_power"));
+		foreach (string hint in new[] { "Hint Left", "Hint Right", "Hint Touch", "Hint Block", "Hint Base", "Hint Health", "Hint Last" })
+			Assert.Equal(0.3f, Math.Abs(Game.Position(hint).x), 2);
 	}
 
 	[Fact]
