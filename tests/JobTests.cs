@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test for each job of the game, numbered as in GAME.md, played through the example's scene.
+/// One test for each job of the game, played through the example's scene.
 /// </summary>
 public class JobTests
 {
@@ -15,7 +15,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job01_TitleThenTutorialHintsInTurnThenTheRound()
+	public void TitleThenTutorialHintsInTurnThenTheRound()
 	{
 		Host.Wait(0.5f);
 		Assert.Contains("Title: ", Host.Display());
@@ -38,7 +38,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job02_HeldKeysAndTouchesTurnTheShieldAndItsPieces()
+	public void HeldKeysAndTouchesTurnTheShieldAndItsPieces()
 	{
 		Game.StartRound();
 		Host.Hold(KeyCode.LeftArrow, 0.1f);
@@ -55,7 +55,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job03_BlockedShotsRaiseMultiplierAndScore()
+	public void BlockedShotsRaiseMultiplierAndScore()
 	{
 		Game.StartRound();
 		Host.Wait(0.1f);
@@ -70,7 +70,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job04_HealthShotRestoresHealthAndBoostsTheMultiplier()
+	public void HealthShotRestoresHealthAndBoostsTheMultiplier()
 	{
 		Game.StartRound();
 		Host.Wait(2);
@@ -85,7 +85,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job05_ShotsReachingTheBaseEndTheRound()
+	public void ShotsReachingTheBaseEndTheRound()
 	{
 		Game.StartRound();
 		Game.EndRound();
@@ -99,7 +99,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job06_BestScoresAreKeptShownAndReset()
+	public void BestScoresAreKeptShownAndReset()
 	{
 		Game.StartRound();
 		Host.Hold(KeyCode.RightArrow, 12);
@@ -116,7 +116,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job07_ReplayStartsANewRoundWithANewThemeAndBackdrop()
+	public void ReplayStartsANewRoundWithANewThemeAndBackdrop()
 	{
 		Game.StartRound();
 		Game.EndRound();
@@ -138,7 +138,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job08_DifficultyArrowsCycleAndSwitchTheLaunchers()
+	public void DifficultyArrowsCycleAndSwitchTheLaunchers()
 	{
 		Host.Click("Difficulty Right");
 		Assert.Equal("STEADY", Game.Text("Difficulty"));
@@ -153,7 +153,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job09_ShapeButtonsCycleTheShapeAndItsEqualiser()
+	public void ShapeButtonsCycleTheShapeAndItsEqualiser()
 	{
 		Host.Click("Shape Right");
 		Assert.Equal("TRIANGLE", Game.Text("Shape"));
@@ -168,7 +168,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job10_ThePickedThemeColoursTheSceneAndTheMenuWipe()
+	public void ThePickedThemeColoursTheSceneAndTheMenuWipe()
 	{
 		Host.Wait(0.1f);
 		Assert.InRange(Replay.colourRandom, 1, 32);
@@ -182,7 +182,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job11_TheStripSlidesToThePickedBackdropWithItsSpinners()
+	public void TheStripSlidesToThePickedBackdropWithItsSpinners()
 	{
 		Host.Wait(0.1f);
 		Assert.Equal(new Vector3(-432, -6, 0), Game.Position("Backdrop Strip"));
@@ -199,7 +199,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job12_EqualisersMoveWithTheMusicAndTime()
+	public void EqualisersMoveWithTheMusicAndTime()
 	{
 		Host.Wait(0.5f);
 		Assert.InRange(Game.Position("Menu Bar 1").y, -0.7f, -0.6f);
@@ -211,7 +211,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job13_SlidersAndMuteSetTheVolumesAtGameEnd()
+	public void SlidersAndMuteSetTheVolumesAtGameEnd()
 	{
 		Host.Slide("Volume Slider", 0.3f);
 		Host.Slide("Effects Slider", 0.6f);
@@ -227,7 +227,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job14_InvertedControlsAreSavedAndReadBackAtTheNextStart()
+	public void InvertedControlsAreSavedAndReadBackAtTheNextStart()
 	{
 		Host.Click("Invert");
 		Game.StartRound();
@@ -240,7 +240,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job15_SettingsAndStatsPanelsOpenAndCloseUnderTheClickLock()
+	public void SettingsAndStatsPanelsOpenAndCloseUnderTheClickLock()
 	{
 		Host.Click("Options", "OnSettingClick");
 		Host.Wait(1.2f);
@@ -261,7 +261,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job16_CreditsOpenGoBackAndParkOffScreen()
+	public void CreditsOpenGoBackAndParkOffScreen()
 	{
 		Host.Click("Credits", "OnCreditsClick");
 		Host.Wait(1.2f);
@@ -272,7 +272,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job17_TheLeaderboardLoadsScoresAndShows()
+	public void TheLeaderboardLoadsScoresAndShows()
 	{
 		StringWriter output = new StringWriter();
 		TextWriter console = Console.Out;
@@ -290,7 +290,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job18_PowerUpsFadeInRunTheirCycleAndEnd()
+	public void PowerUpsFadeInRunTheirCycleAndEnd()
 	{
 		Game.StartRound();
 		Game.EndRound();
@@ -314,7 +314,7 @@ public class JobTests
 	}
 
 	[Fact]
-	public void Job19_DecorationsPulseAndTheBottomIconsMove()
+	public void DecorationsPulseAndTheBottomIconsMove()
 	{
 		Host.Wait(1);
 		Assert.Equal(75 + Mathf.Sin(Time.time) * 5, Host.Object("Base Glow").transform.localScale.x, 3);
