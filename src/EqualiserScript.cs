@@ -51,7 +51,7 @@ public class EqualiserScript : MonoBehaviour {
 		}
 		// For example, samples all at 0.5 give an RMS of 0.5, so column 1 becomes 0.5 * 3 + 0.6 =
 		// 2.1.
-		rmsValue = Mathf.Sqrt(sum/(float)qSamples);
+		rmsValue = Mathf.Sqrt(sum/qSamples);
 		
 		// The counter runs 0 to 20, so the active column advances every 21 frames, cycling 1, 2,
 		// 3.
