@@ -21,34 +21,34 @@ public class UI_HighScore : MonoBehaviour {
 			if (Base.gameDiffuculty ==1)
 			{
 				
-		_HighScore.text = string.Empty + (Replay.highscore);
+		_HighScore.text = "" + Replay.highscore;
 				
 			}
 			
 			if (Base.gameDiffuculty ==2)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.highscore2);
+				_HighScore.text = "" + Replay.highscore2;
 				
 			}
 			if (Base.gameDiffuculty ==3)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.highscore3);
+				_HighScore.text = "" + Replay.highscore3;
 				
 			}
 			
 			if (Base.gameDiffuculty ==4)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.highscore4);
+				_HighScore.text = "" + Replay.highscore4;
 				
 			}
 			
 			if (Base.gameDiffuculty ==5)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.highscore5);
+				_HighScore.text = "" + Replay.highscore5;
 				
 			}
 				
@@ -61,34 +61,34 @@ public class UI_HighScore : MonoBehaviour {
 			if (Base.gameDiffuculty ==1)
 			{
 				
-		_HighScore.text = string.Empty + (Replay.triangelhighscore);
+		_HighScore.text = "" + Replay.triangelhighscore;
 				
 			}
 			
 			if (Base.gameDiffuculty ==2)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.triangelhighscore2);
+				_HighScore.text = "" + Replay.triangelhighscore2;
 				
 			}
 			if (Base.gameDiffuculty ==3)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.triangelhighscore3);
+				_HighScore.text = "" + Replay.triangelhighscore3;
 				
 			}
 			
 			if (Base.gameDiffuculty ==4)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.triangelhighscore4);
+				_HighScore.text = "" + Replay.triangelhighscore4;
 				
 			}
 			
 			if (Base.gameDiffuculty ==5)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.triangelhighscore5);
+				_HighScore.text = "" + Replay.triangelhighscore5;
 				
 			}
 			
@@ -100,34 +100,34 @@ public class UI_HighScore : MonoBehaviour {
 			if (Base.gameDiffuculty ==1)
 			{
 				
-		_HighScore.text = string.Empty + (Replay.squarehighscore);
+		_HighScore.text = "" + Replay.squarehighscore;
 				
 			}
 			
 			if (Base.gameDiffuculty ==2)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.squarehighscore2);
+				_HighScore.text = "" + Replay.squarehighscore2;
 				
 			}
 			if (Base.gameDiffuculty ==3)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.squarehighscore3);
+				_HighScore.text = "" + Replay.squarehighscore3;
 				
 			}
 			
 			if (Base.gameDiffuculty ==4)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.squarehighscore4);
+				_HighScore.text = "" + Replay.squarehighscore4;
 				
 			}
 			
 			if (Base.gameDiffuculty ==5)
 			{
 				
-				_HighScore.text = string.Empty + (Replay.squarehighscore5);
+				_HighScore.text = "" + Replay.squarehighscore5;
 				
 			}
 			

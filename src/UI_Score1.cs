@@ -14,6 +14,6 @@ public class UI_Score1 : MonoBehaviour {
 	void Update () 
 	{
 		// Updates every frame from the static score.
-		_Score.text = string.Empty + (Object_Movement1.scoreCount);
+		_Score.text = "" + Object_Movement1.scoreCount;
 	}
 }

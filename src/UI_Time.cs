@@ -18,7 +18,7 @@ public class UI_Time : MonoBehaviour {
 	{
 		
 		// Shows the raw timer value with no formatting.
-		_Time.text = string.Empty + (Object_Movement1.timer);
+		_Time.text = "" + Object_Movement1.timer;
 		
 		
 		
